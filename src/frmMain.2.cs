@@ -61,7 +61,8 @@ namespace GartaZa
 		/// <summary>
 		/// Takes a command byte and selects the panel and combo entry that show it. The combo
 		/// indexes must match the order of each combo's items, so 12 maps to macro entry 5 and 13
-		/// to entry 4. Values not listed leave the selection unchanged.
+		/// to entry 4, and zoom out (2) to entry 3, zoom in (3) to entry 2. Values not listed leave
+		/// the selection unchanged.
 		/// </summary>
 		private void indicateSelected(byte input)
 		{
@@ -77,11 +78,11 @@ namespace GartaZa
 					break;
 				case 2:
 					indicateSelectedSetting(pnlMacro);
-					cboMacro.SelectedIndex = 2;
+					cboMacro.SelectedIndex = 3;
 					break;
 				case 3:
 					indicateSelectedSetting(pnlMacro);
-					cboMacro.SelectedIndex = 3;
+					cboMacro.SelectedIndex = 2;
 					break;
 				case 8:
 					indicateSelectedSetting(pnlMouseButton);
