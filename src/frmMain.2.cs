@@ -531,8 +531,10 @@ namespace GartaZa
 
 			// The entry at num - 1 exists in both lists while the selection moves, because num is
 			// at least 1 here. Both lists lose the same index, which keeps them aligned.
-			cboProfileName.Items.RemoveAt(num);
+			// The selection moves before the entry goes: removing the selected entry first drops
+			// the selection to -1 under Mono, and the next change then indexes _copyList with -1.
 			cboProfileName.SelectedIndex = num - 1;
+			cboProfileName.Items.RemoveAt(num);
 			_copyList.RemoveAt(num);
 		}
 
