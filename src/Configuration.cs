@@ -304,7 +304,7 @@ namespace GartaZa
                     return 0x4C;
                 case "END":
                     return 0x4D;
-                case "PGDOWN":
+                case "PAGE\nDOWN":
                     return 0x4E;
                 case "NUM\nLOCK":
                     return 0x53;

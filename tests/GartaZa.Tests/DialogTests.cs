@@ -63,6 +63,12 @@ namespace GartaZa.Tests
                 Assert.Equal(26, pd.LeftClick);
                 Assert.True(app.Get<Panel>("pnlButtons").Visible);
 
+                // Page Down's code is written on two lines, as its caption.
+                app.Click("btnScrollDownButton");
+                Dialogs.While(() => app.Click("lblKeyCombination"), Keys("lblCtrlLeft", "lblPageDown"));
+                Assert.Equal(0x4E, pd.KeyCombinationKey4);
+                Assert.Equal(0x01, pd.KeyCombinationModifier4);
+
                 // A soft key takes slot 8 counted clockwise; F5 is a special key.
                 app.Click("lblSoftKeys");
                 app.Click("btnBottomLeftSoftKey");
