@@ -35,8 +35,8 @@ namespace GartaZa
         }
 
         /// <summary>
-        /// Raised on a thread-pool thread, because the timer has no SynchronizingObject. The timer
-        /// is switched off after one attempt, whether it succeeded or threw.
+        /// Raised once on a thread-pool thread, because the timer has no SynchronizingObject and
+        /// does not reset itself. An exception is reported as a failed update, on the UI thread.
         /// </summary>
         private void OnTimedEvent(System.Object source, System.Timers.ElapsedEventArgs e)
         {
@@ -44,10 +44,9 @@ namespace GartaZa
             {
                 firmwareUpdate.UpdateFirmware(path, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                btn_cancel.Enabled = true;
-                btn_updateFirmware.Enabled = true;
+                FirmwareUpdateProgressHandler(this, new FirmwareUpdateProgressEventArgs(0, ex.Message, true));
             }
             aTimer.Enabled = false;
         }
@@ -81,6 +80,7 @@ namespace GartaZa
             aTimer = new System.Timers.Timer();
             // Wait 7000 ms so the pad can reset into update mode before the file is flashed.
             aTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            aTimer.AutoReset = false;
 
             // Set the Interval to 7 seconds.
             aTimer.Interval = 7000;

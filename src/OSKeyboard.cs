@@ -1397,7 +1397,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell + baseWidth*16;
+            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*15;
             lbl.Name = "lblNum4";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1409,7 +1409,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell + baseWidth*17;
+            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*16;
             lbl.Name = "lblNum5";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1421,7 +1421,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell + baseWidth*18;
+            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*17;
             lbl.Name = "lblNum6";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;

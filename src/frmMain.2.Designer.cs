@@ -84,7 +84,7 @@ namespace GartaZa {
                         dataTextinit[6] = 0;
                         dataTextinit[7] = 0;
                         usbHandler.Write(dataTextinit);
-                        int numOfMessages = (pd.Text1Keys.Count / 6) + 1;
+                        int numOfMessages = (pd.Text1Keys.Count + 5) / 6;
                         int messageLength = 6;
                         if (numOfMessages < 1) {
                             numOfMessages = 1;
@@ -125,7 +125,7 @@ namespace GartaZa {
                         dataTextinit[6] = 0;
                         dataTextinit[7] = 0;
                         usbHandler.Write(dataTextinit);
-                        int numOfMessages = (pd.Text2Keys.Count / 6) + 1;
+                        int numOfMessages = (pd.Text2Keys.Count + 5) / 6;
                         int messageLength = 6;
                         if (numOfMessages < 1) {
                             numOfMessages = 1;
@@ -166,7 +166,7 @@ namespace GartaZa {
                         dataTextinit[6] = 0;
                         dataTextinit[7] = 0;
                         usbHandler.Write(dataTextinit);
-                        int numOfMessages = (pd.Text3Keys.Count / 6) + 1;
+                        int numOfMessages = (pd.Text3Keys.Count + 5) / 6;
                         int messageLength = 6;
                         if (numOfMessages < 1) {
                             numOfMessages = 1;
@@ -614,17 +614,17 @@ namespace GartaZa {
                             texts.Add(k.Code);
                         }
                     }
-                    if (index == 0) {
-                        currentPD.Text1Keys = texts;
-                    }
-                    if (index == 1) {
-                        currentPD.Text2Keys = texts;
-                    }
-                    if (index == 2) {
-                        currentPD.Text3Keys = texts;
-                    }
-                    indicateSelectedSetting(pnlText);
                 }
+                if (index == 0) {
+                    currentPD.Text1Keys = texts;
+                }
+                if (index == 1) {
+                    currentPD.Text2Keys = texts;
+                }
+                if (index == 2) {
+                    currentPD.Text3Keys = texts;
+                }
+                indicateSelectedSetting(pnlText);
             }
             ed.Dispose();
         }

@@ -278,19 +278,16 @@ namespace GartaZa
 								textKeys.Add(key.Code);
 							}
 						}
-											
-						// This stores the same list object on every pass, so it ends up holding
-						// all pairs. If the text is empty, the loop never runs and the old key
-						// list stays.
-						if (index == 0) {
-							currentPD.Text1Keys = textKeys;
-						}
-						if (index == 1) {
-							currentPD.Text2Keys = textKeys;
-						}
-						if (index == 2) {
-							currentPD.Text3Keys = textKeys;
-						}
+					}
+					// Stored after the loop, so an empty text clears the old key list.
+					if (index == 0) {
+						currentPD.Text1Keys = textKeys;
+					}
+					if (index == 1) {
+						currentPD.Text2Keys = textKeys;
+					}
+					if (index == 2) {
+						currentPD.Text3Keys = textKeys;
 					}
 					break;
 				}

@@ -26,6 +26,7 @@ namespace GartaZa
         private IFirmwareUpdate firmwareUpdate = new FirmwareUpdate();
 
         private List<CommandItem> _textlist;
+        private ToolTip lefthandTT;
         private System.Timers.Timer sTimer;
         private System.Timers.Timer aTimer;
         private System.Timers.Timer restoreDefaultTimer;
@@ -319,9 +320,9 @@ namespace GartaZa
                     else if (dialogResult.Equals(DialogResult.Cancel))
                     {
                         btnSync.Enabled = false;               
+                        lockSync = true;
                     }
 
-                    lockSync = true;
                     okWindow.Dispose();
                 }
             }

@@ -290,8 +290,13 @@ namespace GartaZa
 			cboTexts.DisplayMember = "Description";
 			cboTexts.ValueMember = "Name";
 			
-			// A new balloon tooltip is created on every profile load.
-			ToolTip lefthandTT = new ToolTip() {
+			// A new balloon tooltip is created on every profile load, and the previous one is
+			// disposed.
+			if (lefthandTT != null)
+			{
+				lefthandTT.Dispose();
+			}
+			lefthandTT = new ToolTip() {
 				UseFading = true,
 				UseAnimation = true,
 				IsBalloon = true,
@@ -840,6 +845,10 @@ namespace GartaZa
 						}
 						pnlSettings.Visible = false;
 						currentControlPanel.Visible = true;
+					}
+					else
+					{
+						keyboard.Dispose();
 					}
 					break;
 			}

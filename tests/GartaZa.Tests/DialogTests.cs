@@ -43,6 +43,12 @@ namespace GartaZa.Tests
                 });
                 Assert.Equal("ab\r\nC!", pd.Atext2);
                 Assert.Equal(10, pd.Text2Keys.Count);
+
+                // Plus is on the key left of Backspace (0x2d); an empty text leaves no keys.
+                Dialogs.While(() => Ui.Call(texts, "OnSelectionChangeCommitted", System.EventArgs.Empty), Dialogs.EnterText("1+1"));
+                Assert.Equal(new byte[] { 0, 0x1e, 0, 0x2d, 0, 0x1e }, pd.Text2Keys);
+                Dialogs.While(() => Ui.Call(texts, "OnSelectionChangeCommitted", System.EventArgs.Empty), Dialogs.EnterText(""));
+                Assert.Empty(pd.Text2Keys);
             }
         }
 

@@ -78,6 +78,7 @@ namespace GartaZa.Tests
             }))
             {
                 Assert.Equal(DialogResult.OK, result);
+                Assert.False(app.Get<bool>("lockSync"));
                 Assert.Equal(100, barAtClose);
                 Assert.Equal(100f, progress.Last());
                 Assert.Equal(progress.OrderBy(p => p), progress);

@@ -39,6 +39,8 @@ namespace GartaZa.Tests
                 pd.Softkeys[3] = 0;
                 pd.Gestures[5] = 0;
                 pd.Text1Keys.AddRange(new byte[] { 0, 0x04, 0, 0x05, 2, 0x06, 0, 0x28 });
+                // Three keys fill one report exactly.
+                pd.Text2Keys.AddRange(new byte[] { 0, 0x04, 0, 0x05, 0, 0x06 });
                 pd.KeyCombination6 = "CTRL + X";
                 pd.KeyCombinationKey6 = 0x1b;
                 pd.KeyCombinationModifier6 = 0x01;
@@ -61,6 +63,9 @@ namespace GartaZa.Tests
                     "HID 04 07 00 00 04 00 00 00",
                     "HID 04 08 00 04 00 05 02 06",
                     "HID 04 08 00 28 00 00 00 00",
+                    "HID 04 09 00 00 00 00 00 00",
+                    "HID 04 07 01 00 03 00 00 00",
+                    "HID 04 08 00 04 00 05 00 06",
                     "HID 04 09 00 00 00 00 00 00",
                     "HID 04 07 08 00 01 00 00 00",
                     "HID 04 08 01 1B 00 00 00 00",
