@@ -36,23 +36,20 @@ namespace GartaZa
         public byte cmd_finish = 0x44;
 
         /// <summary>
-        /// Soft key numbers equal the HID_WIN_CMD values of their default actions (1 = copy 0, 2 =
-        /// paste 1, 3 = zoom in 3, 4 = zoom out 2), so softkey3 and softkey4 are swapped on
-        /// purpose. Keep both sets in step.
+        /// The default actions of soft keys 1 to 4: copy, paste, zoom in and zoom out.
         /// </summary>
-        public byte softkey1 = 0;
-        public byte softkey2 = 1;
-        public byte softkey3 = 3;
-        public byte softkey4 = 2;
+        public byte softkey1 = HID_WIN_CMD_COPY;
+        public byte softkey2 = HID_WIN_CMD_PASTE;
+        public byte softkey3 = HID_WIN_CMD_ZOOM_IN;
+        public byte softkey4 = HID_WIN_CMD_ZOOM_OUT;
 
         /// <summary>
-        /// These match HID_WIN_CMD_LEFTCLICK through HID_WIN_CMD_SCROLLDOWN (8 to 11) and must stay
-        /// equal to them.
+        /// The default actions of the four physical buttons.
         /// </summary>
-        public byte leftclick = 8;
-        public byte rightclick = 9;
-        public byte scroll_up_click = 10;
-        public byte scroll_down_click = 11;
+        public byte leftclick = HID_WIN_CMD_LEFTCLICK;
+        public byte rightclick = HID_WIN_CMD_RIGHTCLICK;
+        public byte scroll_up_click = HID_WIN_CMD_SCROLLUP;
+        public byte scroll_down_click = HID_WIN_CMD_SCROLLDOWN;
 
         /// <summary>
         /// These are const, unlike the fields above, because getStringForCommand uses them as case

@@ -60,123 +60,123 @@ namespace GartaZa
 
 		/// <summary>
 		/// Takes a command byte and selects the panel and combo entry that show it. The combo
-		/// indexes must match the order of each combo's items, so 12 maps to macro entry 5 and 13
-		/// to entry 4, and zoom out (2) to entry 3, zoom in (3) to entry 2. Values not listed leave
+		/// indexes must match the order of each combo's items, so forward maps to macro entry 5 and
+		/// back to entry 4, and zoom out to entry 3, zoom in to entry 2. Values not listed leave
 		/// the selection unchanged.
 		/// </summary>
 		private void indicateSelected(byte input)
 		{
 			switch (input)
 			{
-				case 0:
+				case Configuration.HID_WIN_CMD_COPY:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 0;
 					break;
-				case 1:
+				case Configuration.HID_WIN_CMD_PASTE:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 1;
 					break;
-				case 2:
+				case Configuration.HID_WIN_CMD_ZOOM_OUT:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 3;
 					break;
-				case 3:
+				case Configuration.HID_WIN_CMD_ZOOM_IN:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 2;
 					break;
-				case 8:
+				case Configuration.HID_WIN_CMD_LEFTCLICK:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 0;
 					break;
-				case 9:
+				case Configuration.HID_WIN_CMD_RIGHTCLICK:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 1;
 					break;
-				case 10:
+				case Configuration.HID_WIN_CMD_SCROLLUP:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 2;
 					break;
-				case 11:
+				case Configuration.HID_WIN_CMD_SCROLLDOWN:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 3;
 					break;
-				case 12:
+				case Configuration.HID_WIN_CMD_FORWARD:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 5;
 					break;
-				case 13:
+				case Configuration.HID_WIN_CMD_BACK:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 4;
 					break;
-				case 17:
+				case Configuration.HID_WIN_CMD_CALCULATOR:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 10;
 					break;
-				case 18:
+				case Configuration.HID_WIN_CMD_AUTOSCROLL:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 4;
 					break;
-				case 19:
+				case Configuration.HID_WIN_CMD_BUTTON4:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 5;
 					break;
-				case 20:
+				case Configuration.HID_WIN_CMD_BUTTON5:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 6;
 					break;
-				case 21:
+				case Configuration.HID_WIN_CMD_CLICKLOCK:
 					indicateSelectedSetting(pnlMouseButton);
 					cboMouseButton.SelectedIndex = 7;
 					break;
-				case 22:
+				case Configuration.HID_WIN_CMD_ACTIVITYVIEW:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 8;
 					break;
-				case 23:
+				case Configuration.HID_WIN_CMD_TEXT1:
 					indicateSelectedSetting(pnlText);
 					cboTexts.SelectedIndex = 0;
 					break;
-				case 24:
+				case Configuration.HID_WIN_CMD_TEXT2:
 					indicateSelectedSetting(pnlText);
 					cboTexts.SelectedIndex = 1;
 					break;
-				case 25:
+				case Configuration.HID_WIN_CMD_TEXT3:
 					indicateSelectedSetting(pnlText);
 					cboTexts.SelectedIndex = 2;
 					break;
 				
-				case 34:
+				case Configuration.HID_WIN_CMD_SLOWMODE:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 7;
 					break;
-				case 35:
+				case Configuration.HID_WIN_CMD_DOUBLE_LEFTCLICK:
 					indicateSelectedSetting(pnlMacro);
 					cboMacro.SelectedIndex = 6;
 				break;
 				// Commands 26 to 33 are key combinations. They only highlight their panel, because
 				// no combo holds them.
-				case 26:
+				case Configuration.HID_WIN_CMD_KEYC1:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 27:
+				case Configuration.HID_WIN_CMD_KEYC2:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 28:
+				case Configuration.HID_WIN_CMD_KEYC3:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 29:
+				case Configuration.HID_WIN_CMD_KEYC4:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 30:
+				case Configuration.HID_WIN_CMD_KEYC5:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 31:
+				case Configuration.HID_WIN_CMD_KEYC6:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 32:
+				case Configuration.HID_WIN_CMD_KEYC7:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
-				case 33:
+				case Configuration.HID_WIN_CMD_KEYC8:
 					indicateSelectedSetting(pnlKeyCombination);
 					break;
 			}
@@ -238,7 +238,7 @@ namespace GartaZa
 							currentPD.Text1 += uc;
 						}
 						Console.WriteLine(unicodeCharacters.ToArray().ToString());
-						setSettingForKey(_panelSelected, "Text: " + text, 23);
+						setSettingForKey(_panelSelected, "Text: " + text, Configuration.HID_WIN_CMD_TEXT1);
 
 					} else if (index == 1) {
 						currentPD.Text2 = "";
@@ -246,14 +246,14 @@ namespace GartaZa
 						foreach (string uc in unicodeCharacters) {							
 							currentPD.Text2 += uc;
 						}
-						setSettingForKey(_panelSelected, "Text: " + text, 24);
+						setSettingForKey(_panelSelected, "Text: " + text, Configuration.HID_WIN_CMD_TEXT2);
 					} else if (index == 2) {
 						_textlist[2].Description = text;
 						currentPD.Text3 = "";
 						foreach (string uc in unicodeCharacters) {							
 							currentPD.Text3 += uc;
 						}
-						setSettingForKey(_panelSelected, "Text: " + text, 25);
+						setSettingForKey(_panelSelected, "Text: " + text, Configuration.HID_WIN_CMD_TEXT3);
 					}								
 					// The data source is cleared first so the combo rebinds and shows the changed
 					// descriptions. Rebinding resets the selection, so the index is set again

@@ -580,7 +580,7 @@ namespace GartaZa {
                         currentPD.Text1 += s;
                     }
                     currentPD.Atext1 = ed.getTextInput();
-                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), 23);
+                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), Configuration.HID_WIN_CMD_TEXT1);
                 }
                 else if (index == 1) {
                     currentPD.Text2 = "";
@@ -589,7 +589,7 @@ namespace GartaZa {
                         currentPD.Text2 += s;
                     }
                     currentPD.Atext2 = ed.getTextInput();
-                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), 24);
+                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), Configuration.HID_WIN_CMD_TEXT2);
                 }
                 else if (index == 2) {
                     this._textlist[2].Description = ed.getTextInput();
@@ -598,7 +598,7 @@ namespace GartaZa {
                         currentPD.Text3 += s;
                     }
                     currentPD.Atext3 = ed.getTextInput();
-                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), 25);
+                    setSettingForKey(_panelSelected, "Text: " + ed.getTextInput(), Configuration.HID_WIN_CMD_TEXT3);
                 }
                 cboTexts.DataSource = null;
                 cboTexts.DataSource = _textlist;
@@ -826,16 +826,16 @@ namespace GartaZa {
             if (currentPD.Gestures[0] == 1) {//Tap
                 k++;
             }
-            if (currentPD.LeftClick == 8 && currentPD.MouseButtons[0] == 1) {//left mouse button
+            if (currentPD.LeftClick == Configuration.HID_WIN_CMD_LEFTCLICK && currentPD.MouseButtons[0] == 1) {//left mouse button
                 k++;
             }
-            if (currentPD.RightClick == 8 && currentPD.MouseButtons[1] == 1) {//right mouse button
+            if (currentPD.RightClick == Configuration.HID_WIN_CMD_LEFTCLICK && currentPD.MouseButtons[1] == 1) {//right mouse button
                 k++;
             }
-            if (currentPD.ScrollUp == 8 && currentPD.MouseButtons[2] == 1) {//up mouse button
+            if (currentPD.ScrollUp == Configuration.HID_WIN_CMD_LEFTCLICK && currentPD.MouseButtons[2] == 1) {//up mouse button
                 k++;
             }
-            if (currentPD.ScrollDown == 8 && currentPD.MouseButtons[3] == 1) {//down mouse button
+            if (currentPD.ScrollDown == Configuration.HID_WIN_CMD_LEFTCLICK && currentPD.MouseButtons[3] == 1) {//down mouse button
                 k++;
             }
             return k;

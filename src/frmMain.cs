@@ -279,13 +279,9 @@ namespace GartaZa
 			
 			//create and populate text combobox
 			_textlist = new List<CommandItem>();
-			// 23, 24 and 25 are the command numbers carried by the three text slots.
-			CommandItem ci1 = new CommandItem("text1", currentPD.Atext1, 23);
-			_textlist.Add(ci1);
-			CommandItem ci2 = new CommandItem("text2", currentPD.Atext2, 24);
-			_textlist.Add(ci2);
-			CommandItem ci3 = new CommandItem("text3", currentPD.Atext3, 25);
-			_textlist.Add(ci3);
+			_textlist.Add(new CommandItem("text1", currentPD.Atext1, Configuration.HID_WIN_CMD_TEXT1));
+			_textlist.Add(new CommandItem("text2", currentPD.Atext2, Configuration.HID_WIN_CMD_TEXT2));
+			_textlist.Add(new CommandItem("text3", currentPD.Atext3, Configuration.HID_WIN_CMD_TEXT3));
 			cboTexts.DataSource = _textlist;
 			cboTexts.DisplayMember = "Description";
 			cboTexts.ValueMember = "Name";
@@ -789,58 +785,58 @@ namespace GartaZa
 						keyboard.Dispose();
 						switch (currentButton.Name)
 						{
-							// Each key owns a key-combination slot 1 to 8 and a command number 26
-							// to 33; soft keys use slots 5 to 8 in clockwise order, matching
-							// Softkey1 to Softkey4.
+							// Each key owns a key-combination slot 1 to 8 and a command
+							// HID_WIN_CMD_KEYC1 to HID_WIN_CMD_KEYC8; soft keys use slots 5 to 8 in
+							// clockwise order, matching Softkey1 to Softkey4.
 							case "btnLeftMouseButton":
 								currentPD.KeyCombination1 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey1 = get(keyboard._selectedKey.ToLower());
 								// The modifier is computed from the whole SelectedKeys string and
 								// cast to byte, so values above 255 wrap.
 								currentPD.KeyCombinationModifier1 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 26);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC1);
 								break;
 							case "btnRightMouseButton":
 								currentPD.KeyCombination2 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey2 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier2 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 27);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC2);
 								break;
 							case "btnScrollUpButton":
 								currentPD.KeyCombination3 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey3 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier3 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 28);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC3);
 								break;
 							case "btnScrollDownButton":
 								currentPD.KeyCombination4 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey4 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier4 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 29);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC4);
 								break;
 							case "btnTopLeftSoftKey":
 								currentPD.KeyCombination5 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey5 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier5 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 30);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC5);
 								break;
 							case "btnTopRightSoftKey":
 								currentPD.KeyCombination6 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey6 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier6 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 31);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC6);
 								break;
 							case "btnBottomRightSoftKey":
 								currentPD.KeyCombination7 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey7 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier7 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 32);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC7);
 								break;
 							case "btnBottomLeftSoftKey":
 								currentPD.KeyCombination8 = keyboard.SelectedKeys;
 								currentPD.KeyCombinationKey8 = get(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier8 = (byte) getModifierForString(keyboard.SelectedKeys);
-								setSettingForKey(_panelSelected, keyboard.SelectedKeys, 33);
+								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC8);
 								break;
 						}
 						pnlSettings.Visible = false;
