@@ -20,7 +20,7 @@ namespace GartaZa
             get { return _selected; }
             set {
                 _selected = value;
-                if (_selected == true)
+                if (_selected)
                 {
                     // Selecting swaps in the selected picture; if SelectedImage was never set,
                     // this clears the image instead.
@@ -68,8 +68,7 @@ namespace GartaZa
             // At construction _baseImage and _keyText are still null, so these assignments leave
             // the label with no image and no text until the properties are set.
             Image = _baseImage;
-            Font font = new Font(new FontFamily("Verdana"), 8);
-            Font = font;
+            Font = new Font(new FontFamily("Verdana"), 8);
             Size = new Size(40, 40);
             Padding = new Padding(5);
             AutoSize = false;

@@ -97,7 +97,7 @@ namespace GartaZa
             {
                 if (c is KeyLabel)
                 {
-                    switch (((KeyLabel)c).Name.ToString())
+                    switch (c.Name)
                     {
                         case "lblEsc":
                             { ((KeyLabel)c).KeyText = "ESC"; ((KeyLabel)c).KeyCode = "ESC"; break; }
@@ -489,15 +489,14 @@ namespace GartaZa
             lbl.Top = xOffset;
             lbl.Left = xOffset;
             lbl.Name = "lblEsc";
-            Font f = new Font(new FontFamily("Verdana"), 7);
-            lbl.Font = f;
+            lbl.Font = new Font(new FontFamily("Verdana"), 7);
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
 
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -512,7 +511,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -524,7 +523,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -536,7 +535,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -548,7 +547,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -560,7 +559,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -572,7 +571,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -584,7 +583,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -596,7 +595,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -608,7 +607,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -620,7 +619,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -632,7 +631,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -644,7 +643,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -657,7 +656,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
@@ -670,7 +669,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
 
             lbl = new KeyLabel();
@@ -684,7 +683,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // row 1
             lbl = new KeyLabel();
@@ -700,7 +699,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -712,7 +711,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -724,7 +723,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -736,7 +735,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -748,7 +747,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -760,7 +759,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -772,7 +771,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -784,7 +783,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -796,7 +795,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -808,7 +807,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -820,7 +819,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -832,7 +831,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -844,7 +843,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -860,7 +859,7 @@ namespace GartaZa
             lbl.Image = Resources.button_67_40;
             lbl.SelectedImage = Resources.button_selected_67_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -875,7 +874,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -888,7 +887,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -901,7 +900,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -917,7 +916,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -929,7 +928,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -941,7 +940,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
@@ -953,7 +952,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // row 2
             lbl = new KeyLabel();
@@ -968,7 +967,7 @@ namespace GartaZa
             lbl.Image = Resources.button_53_40;
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -980,7 +979,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -992,7 +991,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1004,7 +1003,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1016,7 +1015,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1028,7 +1027,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1040,7 +1039,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1052,7 +1051,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1064,7 +1063,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1076,7 +1075,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1088,7 +1087,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1100,7 +1099,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1112,7 +1111,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1129,7 +1128,7 @@ namespace GartaZa
             lbl.Image = Resources.button_EnterTop;
             lbl.SelectedImage = Resources.button_selected_EnterTop;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1142,7 +1141,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1155,7 +1154,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1168,7 +1167,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1180,7 +1179,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1192,7 +1191,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1204,7 +1203,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
@@ -1219,7 +1218,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_80;
             lbl.SelectedImage = Resources.button_selected_40_80;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // row 3
             lbl = new KeyLabel();
@@ -1234,7 +1233,7 @@ namespace GartaZa
             lbl.Image = Resources.button_67_40;
             lbl.SelectedImage = Resources.button_selected_67_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1246,7 +1245,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1258,7 +1257,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1270,7 +1269,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1282,7 +1281,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1294,7 +1293,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1306,7 +1305,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1318,7 +1317,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1330,7 +1329,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1342,7 +1341,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1354,7 +1353,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1366,7 +1365,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1378,7 +1377,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1393,7 +1392,7 @@ namespace GartaZa
             lbl.Image = Resources.button_EnterBottom;
             lbl.SelectedImage = Resources.button_selected_EnterBottom;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1405,7 +1404,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1417,7 +1416,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
@@ -1429,7 +1428,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // row 4
             lbl = new KeyLabel();
@@ -1448,7 +1447,7 @@ namespace GartaZa
             // key.
             lbl.IsModifierKey = true;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1460,7 +1459,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1472,7 +1471,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1484,7 +1483,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1496,7 +1495,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1508,7 +1507,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1520,7 +1519,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1532,7 +1531,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1544,7 +1543,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1556,7 +1555,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1568,7 +1567,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1580,7 +1579,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1594,7 +1593,7 @@ namespace GartaZa
             lbl.SelectedImage = Resources.button_selected_93_40;
             lbl.IsModifierKey = true;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1609,7 +1608,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1621,7 +1620,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1633,7 +1632,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1645,7 +1644,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
@@ -1658,7 +1657,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_80;
             lbl.SelectedImage = Resources.button_selected_40_80;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // row 5
             lbl = new KeyLabel();
@@ -1674,7 +1673,7 @@ namespace GartaZa
             lbl.Image = Resources.button_53_40;
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1689,7 +1688,7 @@ namespace GartaZa
             lbl.Image = Resources.button_53_40;
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1704,7 +1703,7 @@ namespace GartaZa
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.IsModifierKey = true;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1718,7 +1717,7 @@ namespace GartaZa
             lbl.Image = Resources.button_321_40;
             lbl.SelectedImage = Resources.button_selected_321_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1735,7 +1734,7 @@ namespace GartaZa
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.IsModifierKey = true;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1750,7 +1749,7 @@ namespace GartaZa
             lbl.Image = Resources.button_53_40;
             lbl.SelectedImage = Resources.button_selected_53_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1763,7 +1762,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1776,7 +1775,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1789,7 +1788,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1804,7 +1803,7 @@ namespace GartaZa
             lbl.Image = Resources.button_79_40;
             lbl.SelectedImage = Resources.button_selected_79_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
@@ -1816,7 +1815,7 @@ namespace GartaZa
             lbl.Image = Resources.button_40_40;
             lbl.SelectedImage = Resources.button_selected_40_40;
             lbl.Click += new EventHandler(lbl_Click);
-            Controls.Add(lbl as Control);
+            Controls.Add(lbl);
 
             // This overrides the 251 x 100 size set in the designer. Height = 45 + 240 = 285,
             // which is 15 below row 5's bottom at 270. Width = 30 + 44 + 106 + 760 = 940, which is

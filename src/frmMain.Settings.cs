@@ -304,8 +304,8 @@ namespace GartaZa
 				return;
 			}
 
-			string name = ((Label)sender).Name;
 			Label label = (Label)sender;
+			string name = label.Name;
 
 			// A Tag of "1" means the switch is on. The tag is read and written as a string here.
 			if (label.Tag.ToString().Equals("1"))
@@ -452,7 +452,6 @@ namespace GartaZa
 		
 		private void btnRestoreDefault_Click(object sender, EventArgs e) {
 			string name = currentPD.Name;
-			int before = currentProfile;
 			// The button stays greyed out and disabled until OnRestoreDefault runs from the 1500
 			// ms timer. System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI
 			// thread.
@@ -470,7 +469,7 @@ namespace GartaZa
 			// The profile is replaced at the same index by a fresh ProfileData that keeps only its
 			// name. This keeps _copyList aligned with cboProfileName.
 			_copyList.RemoveAt(currentProfile);
-			_copyList.Insert(before, new ProfileData
+			_copyList.Insert(currentProfile, new ProfileData
 			{
 				Name = name
 			});
@@ -538,8 +537,8 @@ namespace GartaZa
 		void cboSettings_Click(object sender, EventArgs e) {
 			string name = ((Control)sender).Name;
 			
-			getSetting(((Control)sender).Name.Substring(3));
-			indicateSelected(name.Substring(3).ToString());
+			getSetting(name.Substring(3));
+			indicateSelected(name.Substring(3));
 		}
 
 		void cboMacro_SelectedIndexChanged(object sender, EventArgs e) {

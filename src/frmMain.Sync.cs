@@ -482,7 +482,7 @@ namespace GartaZa {
                     }
                     d[2] = Convert.ToByte(currentPD.ScrollFinalVelocity);
                     d[3] = Convert.ToByte(currentPD.VerticalScroll);
-                    d[4] = Convert.ToByte(1);
+                    d[4] = 1;
                     d[5] = 0;
                     d[6] = 0;
                     d[7] = 0;
@@ -651,7 +651,6 @@ namespace GartaZa {
         }
 
         private byte get(string input) {
-            byte response = 0;
             if (input.Length > 0 && input.Length < 2) {
                 foreach (Key k in Configuration.Instance.text1) {
                     try {
@@ -666,7 +665,7 @@ namespace GartaZa {
                 //search for command in configuration
                 return Configuration.Instance.getCommandForSpecialString(input);
             }
-            return response;
+            return 0;
         }
 
         private void lefthandModeActive_clicked(object sender, System.EventArgs e) {
