@@ -106,7 +106,7 @@ namespace GartaZa
         /// assume a Scandinavian layout on the host, and under another layout the same codes type
         /// other characters. Each character appears only once.
         /// </summary>
-        public Key[] text1 = new Key[]
+        public Key[] keys = new Key[]
             {
                 new Key('a', 0x00, 0x04),
                 new Key('b', 0x00, 0x05),

@@ -27,8 +27,8 @@ namespace GartaZa
 
         private List<CommandItem> _textlist;
         private ToolTip lefthandTT;
-        private System.Timers.Timer sTimer;
-        private System.Timers.Timer aTimer;
+        private System.Timers.Timer syncTimer;
+        private System.Timers.Timer connectionTimer;
         private System.Timers.Timer restoreDefaultTimer;
         private string _panelSelected;
         private List<ProfileData> _copyList;
@@ -129,10 +129,10 @@ namespace GartaZa
         private Button btnRightMouseButton;
         private Label lblRightMouseButton;
         private ComboBox cboTexts;
-        private Label profilelbl;
+        private Label lblProfile;
         private Panel pnlAdvanced;
         private Label lblLefthandActive;
-        private Label lefthandModelbl;
+        private Label lblLefthandMode;
         private RadioButton rbtScrollOff;
         private RadioButton rbtScrollRight;
         private RadioButton rbtScrollLeft;
@@ -141,14 +141,14 @@ namespace GartaZa
         private Label lblBacklightTimer;
         private TrackBar trbBackLightIntensity;
         private TrackBar trbBacklightTimer;
-        private Label lblBackligthTimerSec;
+        private Label lblBacklightTimerSec;
         private Label lblPointerResolution;
         private TrackBar trbCursorResolution;
         private Label lblScrollResolution;
         private TrackBar trbScrollSpeed;
         private PictureBox pictureBox1;
         private Label lblHorizontalScrollActive;
-        private Label lblHorizontalscroll;
+        private Label lblHorizontalScroll;
         private Label lblVersion;
         private Label lblInvertScrollActive;
         private Label lblInvertScroll;
@@ -167,13 +167,13 @@ namespace GartaZa
         {
             SerializeUtility serUtil = new SerializeUtility();
 
-            bool CheckDfuMode = true;
+            bool dfuModeFound = true;
 
             try{
                 firmwareUpdate.OpenDFU_Device();
 
             }catch (Exception) {
-                CheckDfuMode = false;
+                dfuModeFound = false;
             }
             AppDomain.CurrentDomain.ProcessExit += new EventHandler(OnProcessExit);
             InitializeComponent();
@@ -207,7 +207,7 @@ namespace GartaZa
 
             initUSBCommunication();
 
-            if (CheckDfuMode) {
+            if (dfuModeFound) {
                 frmFoundDfu dfu = new frmFoundDfu();
                 dfu.setUsbhandler(usbHandler);
                 dfu.ShowDialog(this);
@@ -254,7 +254,7 @@ namespace GartaZa
             this.BackColor = menuBackColor;
             pnlMenu.BackColor = menuBackColor;
             lnkChangeName.LinkColor = menuTextColor;
-            profilelbl.ForeColor = menuTextColor;
+            lblProfile.ForeColor = menuTextColor;
 
             pnlContent.BackColor = settingsBackColor;
 
@@ -310,8 +310,8 @@ namespace GartaZa
                 string version = usbHandler.devInfo.Version.ToString("X");
                 if ("310" != version)
                 {
-                    FirmwareMismatchPopup okWindow = new FirmwareMismatchPopup();
-                    DialogResult dialogResult = okWindow.ShowDialog(this);
+                    FirmwareMismatchPopup firmwarePopup = new FirmwareMismatchPopup();
+                    DialogResult dialogResult = firmwarePopup.ShowDialog(this);
                     if (dialogResult.Equals(DialogResult.OK))
                     {
                         btnSync.Enabled = true;
@@ -323,14 +323,14 @@ namespace GartaZa
                         lockSync = true;
                     }
 
-                    okWindow.Dispose();
+                    firmwarePopup.Dispose();
                 }
             }
 
-            aTimer = new System.Timers.Timer();
-            aTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
-            aTimer.Interval = 3000; // 3 sekunder
-            aTimer.Enabled = true;
+            connectionTimer = new System.Timers.Timer();
+            connectionTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
+            connectionTimer.Interval = 3000; // 3 sekunder
+            connectionTimer.Enabled = true;
         }
 
 
@@ -362,7 +362,7 @@ namespace GartaZa
 
         private void OnMessageSent(Object source, System.Timers.ElapsedEventArgs e)
         {
-            sTimer.Enabled = false;
+            syncTimer.Enabled = false;
             updateBtnSync(true);
         }
 
@@ -469,7 +469,7 @@ namespace GartaZa
             btnRestoreDefault.Text = LanguageResources.Strings.restoreDefault;
             btnSync.Text = LanguageResources.Strings.sync;
             btnCloseSettings.Text = LanguageResources.Strings.close;
-            profilelbl.Text = LanguageResources.Strings.profile;
+            lblProfile.Text = LanguageResources.Strings.profile;
             lblAdvanced.Text = LanguageResources.Strings.advanced;
             lblButtons.Text = LanguageResources.Strings.buttons;
             lblGestures.Text = LanguageResources.Strings.touchPad;
@@ -478,8 +478,8 @@ namespace GartaZa
             lblScrollResolution.Text = LanguageResources.Strings.scrollResolution;
             lblInvertScroll.Text = LanguageResources.Strings.invertScroll;
             lblDeactivateAllGestures.Text = LanguageResources.Strings.deactivateAll;
-            lblHorizontalscroll.Text = LanguageResources.Strings.horizontalScroll;
-            lefthandModelbl.Text = LanguageResources.Strings.leftHanded;
+            lblHorizontalScroll.Text = LanguageResources.Strings.horizontalScroll;
+            lblLefthandMode.Text = LanguageResources.Strings.leftHanded;
             lblSoftkeysize.Text = LanguageResources.Strings.softkeysize;
             lblAcceleration.Text = LanguageResources.Strings.acceleration;
             lblSlowmodeSpeed.Text = LanguageResources.Strings.slowmode;
@@ -494,7 +494,7 @@ namespace GartaZa
             rbtScrollOff.Text = LanguageResources.Strings.off;
             lnkChangeName.Text = LanguageResources.Strings.changeName;
             lblBacklightTimer.Text = LanguageResources.Strings.turnOffBacklightAfter;
-            lblBackligthTimerSec.Text = LanguageResources.Strings.secondsOfInactivity;
+            lblBacklightTimerSec.Text = LanguageResources.Strings.secondsOfInactivity;
         }
 
         private void loadProfileList()

@@ -8,7 +8,7 @@ namespace GartaZa
             this.pnlMenu = new System.Windows.Forms.Panel();
             this.picMain = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.profilelbl = new System.Windows.Forms.Label();
+            this.lblProfile = new System.Windows.Forms.Label();
             this.cboProfileName = new System.Windows.Forms.ComboBox();
             this.lnkChangeName = new System.Windows.Forms.LinkLabel();
             this.btnAddProfile = new System.Windows.Forms.Button();
@@ -28,7 +28,7 @@ namespace GartaZa
             this.trbBackLightIntensity = new System.Windows.Forms.TrackBar();
             this.lblBacklightTimer = new System.Windows.Forms.Label();
             this.trbBacklightTimer = new System.Windows.Forms.TrackBar();
-            this.lblBackligthTimerSec = new System.Windows.Forms.Label();
+            this.lblBacklightTimerSec = new System.Windows.Forms.Label();
             this.lblPointerResolution = new System.Windows.Forms.Label();
             this.trbCursorResolution = new System.Windows.Forms.TrackBar();
             this.lblScrollResolution = new System.Windows.Forms.Label();
@@ -40,9 +40,9 @@ namespace GartaZa
             this.lblSlowmodeSpeed = new System.Windows.Forms.Label();
             this.trbSlowmodespeed = new System.Windows.Forms.TrackBar();
             this.label3 = new System.Windows.Forms.Label();
-            this.lefthandModelbl = new System.Windows.Forms.Label();
+            this.lblLefthandMode = new System.Windows.Forms.Label();
             this.lblLefthandActive = new System.Windows.Forms.Label();
-            this.lblHorizontalscroll = new System.Windows.Forms.Label();
+            this.lblHorizontalScroll = new System.Windows.Forms.Label();
             this.lblHorizontalScrollActive = new System.Windows.Forms.Label();
             this.lblInvertScroll = new System.Windows.Forms.Label();
             this.lblInvertScrollActive = new System.Windows.Forms.Label();
@@ -168,7 +168,7 @@ namespace GartaZa
             // 
             this.pnlMenu.Controls.Add(this.picMain);
             this.pnlMenu.Controls.Add(this.label1);
-            this.pnlMenu.Controls.Add(this.profilelbl);
+            this.pnlMenu.Controls.Add(this.lblProfile);
             this.pnlMenu.Controls.Add(this.cboProfileName);
             this.pnlMenu.Controls.Add(this.lnkChangeName);
             this.pnlMenu.Controls.Add(this.btnAddProfile);
@@ -204,14 +204,14 @@ namespace GartaZa
             this.label1.Size = new System.Drawing.Size(180, 2);
             this.label1.TabIndex = 1;
             // 
-            // profilelbl
+            // lblProfile
             // 
-            this.profilelbl.Location = new System.Drawing.Point(10, 92);
-            this.profilelbl.Name = "profilelbl";
-            this.profilelbl.Size = new System.Drawing.Size(180, 18);
-            this.profilelbl.TabIndex = 2;
-            this.profilelbl.Text = "Profile";
-            this.profilelbl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblProfile.Location = new System.Drawing.Point(10, 92);
+            this.lblProfile.Name = "lblProfile";
+            this.lblProfile.Size = new System.Drawing.Size(180, 18);
+            this.lblProfile.TabIndex = 2;
+            this.lblProfile.Text = "Profile";
+            this.lblProfile.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cboProfileName
             // 
@@ -372,7 +372,7 @@ namespace GartaZa
             this.pnlAdvanced.Controls.Add(this.trbBackLightIntensity);
             this.pnlAdvanced.Controls.Add(this.lblBacklightTimer);
             this.pnlAdvanced.Controls.Add(this.trbBacklightTimer);
-            this.pnlAdvanced.Controls.Add(this.lblBackligthTimerSec);
+            this.pnlAdvanced.Controls.Add(this.lblBacklightTimerSec);
             this.pnlAdvanced.Controls.Add(this.lblPointerResolution);
             this.pnlAdvanced.Controls.Add(this.trbCursorResolution);
             this.pnlAdvanced.Controls.Add(this.lblScrollResolution);
@@ -384,9 +384,9 @@ namespace GartaZa
             this.pnlAdvanced.Controls.Add(this.lblSlowmodeSpeed);
             this.pnlAdvanced.Controls.Add(this.trbSlowmodespeed);
             this.pnlAdvanced.Controls.Add(this.label3);
-            this.pnlAdvanced.Controls.Add(this.lefthandModelbl);
+            this.pnlAdvanced.Controls.Add(this.lblLefthandMode);
             this.pnlAdvanced.Controls.Add(this.lblLefthandActive);
-            this.pnlAdvanced.Controls.Add(this.lblHorizontalscroll);
+            this.pnlAdvanced.Controls.Add(this.lblHorizontalScroll);
             this.pnlAdvanced.Controls.Add(this.lblHorizontalScrollActive);
             this.pnlAdvanced.Controls.Add(this.lblInvertScroll);
             this.pnlAdvanced.Controls.Add(this.lblInvertScrollActive);
@@ -445,14 +445,14 @@ namespace GartaZa
             this.trbBacklightTimer.Value = 300;
             this.trbBacklightTimer.Scroll += new System.EventHandler(this.trbBacklightTimer_Scroll);
             // 
-            // lblBackligthTimerSec
+            // lblBacklightTimerSec
             // 
-            this.lblBackligthTimerSec.Location = new System.Drawing.Point(10, 148);
-            this.lblBackligthTimerSec.Name = "lblBackligthTimerSec";
-            this.lblBackligthTimerSec.Size = new System.Drawing.Size(220, 18);
-            this.lblBackligthTimerSec.TabIndex = 4;
-            this.lblBackligthTimerSec.Text = "seconds of inactivity";
-            this.lblBackligthTimerSec.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblBacklightTimerSec.Location = new System.Drawing.Point(10, 148);
+            this.lblBacklightTimerSec.Name = "lblBacklightTimerSec";
+            this.lblBacklightTimerSec.Size = new System.Drawing.Size(220, 18);
+            this.lblBacklightTimerSec.TabIndex = 4;
+            this.lblBacklightTimerSec.Text = "seconds of inactivity";
+            this.lblBacklightTimerSec.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblPointerResolution
             // 
@@ -540,7 +540,7 @@ namespace GartaZa
             this.trbSoftkeysize.TabIndex = 12;
             this.trbSoftkeysize.TickFrequency = 1;
             this.trbSoftkeysize.Value = 10;
-            this.trbSoftkeysize.Scroll += new System.EventHandler(this.trbSoftkeysize_Scroll_1);
+            this.trbSoftkeysize.Scroll += new System.EventHandler(this.trbSoftkeysize_Scroll);
             // 
             // lblSlowmodeSpeed
             // 
@@ -572,14 +572,14 @@ namespace GartaZa
             this.label3.Size = new System.Drawing.Size(2, 530);
             this.label3.TabIndex = 15;
             // 
-            // lefthandModelbl
+            // lblLefthandMode
             // 
-            this.lefthandModelbl.Location = new System.Drawing.Point(255, 10);
-            this.lefthandModelbl.Name = "lefthandModelbl";
-            this.lefthandModelbl.Size = new System.Drawing.Size(200, 18);
-            this.lefthandModelbl.TabIndex = 16;
-            this.lefthandModelbl.Text = "Left-handed mode";
-            this.lefthandModelbl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblLefthandMode.Location = new System.Drawing.Point(255, 10);
+            this.lblLefthandMode.Name = "lblLefthandMode";
+            this.lblLefthandMode.Size = new System.Drawing.Size(200, 18);
+            this.lblLefthandMode.TabIndex = 16;
+            this.lblLefthandMode.Text = "Left-handed mode";
+            this.lblLefthandMode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblLefthandActive
             // 
@@ -593,14 +593,14 @@ namespace GartaZa
             this.lblLefthandActive.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblLefthandActive.Click += new System.EventHandler(this.lefthandModeActive_clicked);
             // 
-            // lblHorizontalscroll
+            // lblHorizontalScroll
             // 
-            this.lblHorizontalscroll.Location = new System.Drawing.Point(255, 70);
-            this.lblHorizontalscroll.Name = "lblHorizontalscroll";
-            this.lblHorizontalscroll.Size = new System.Drawing.Size(200, 18);
-            this.lblHorizontalscroll.TabIndex = 18;
-            this.lblHorizontalscroll.Text = "Horizontal scroll";
-            this.lblHorizontalscroll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblHorizontalScroll.Location = new System.Drawing.Point(255, 70);
+            this.lblHorizontalScroll.Name = "lblHorizontalScroll";
+            this.lblHorizontalScroll.Size = new System.Drawing.Size(200, 18);
+            this.lblHorizontalScroll.TabIndex = 18;
+            this.lblHorizontalScroll.Text = "Horizontal scroll";
+            this.lblHorizontalScroll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblHorizontalScrollActive
             // 

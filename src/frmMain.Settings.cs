@@ -265,13 +265,13 @@ namespace GartaZa
 					cboTexts.SelectedIndex = index;
 					
 					// Each character adds a modifier and code pair for every matching entry in
-					// text1. A character with no entry adds nothing, so the list can be shorter
-					// than two bytes per character.
+					// Configuration.keys. A character with no entry adds nothing, so the list can be
+					// shorter than two bytes per character.
 					List<byte> textKeys = new List<byte>();
 					
 					foreach (char c in text)
 					{
-						foreach (Key key in Configuration.Instance.text1)
+						foreach (Key key in Configuration.Instance.keys)
 						{
 							if (c.Equals(key.Char)) {
 								textKeys.Add(key.Modifier);
@@ -480,23 +480,23 @@ namespace GartaZa
 
 		private void btnAddProfile_Click(object sender, EventArgs e) {
 
-			frmEnterText frmEnterText = new frmEnterText();
+			frmEnterText newProfileForm = new frmEnterText();
 
-			frmEnterText.setUITexts(Strings.newProfile, Strings.ok, Strings.cancel);
+			newProfileForm.setUITexts(Strings.newProfile, Strings.ok, Strings.cancel);
 			
-			frmEnterText.LongText = false;
+			newProfileForm.LongText = false;
 
 			// The duplicate check compares names exactly and is case-sensitive.
-			if (frmEnterText.ShowDialog(this).Equals(DialogResult.OK)) {
+			if (newProfileForm.ShowDialog(this).Equals(DialogResult.OK)) {
 				foreach (ProfileData pd in _copyList) {
-					if (pd.Name.Equals(frmEnterText.getTextInput())) {
-						frmEnterText.Dispose();
+					if (pd.Name.Equals(newProfileForm.getTextInput())) {
+						newProfileForm.Dispose();
 						MessageBox.Show(Strings.profileExists);
 						return;
 					}
 				}
 
-				string profilename = frmEnterText.getTextInput();
+				string profilename = newProfileForm.getTextInput();
 
 				// cboProfileName.Items and _copyList are appended together, so an index in one
 				// refers to the same profile in the other.
@@ -511,7 +511,7 @@ namespace GartaZa
 
 			}
 
-			frmEnterText.Dispose();
+			newProfileForm.Dispose();
 		}
 
 		private void btnDeleteProfile_Click(object sender, EventArgs e) {

@@ -23,7 +23,7 @@ namespace GartaZa
 
         #region controls event handling methods
 
-        private void trbSoftkeysize_Scroll_1(object sender, System.EventArgs e)
+        private void trbSoftkeysize_Scroll(object sender, System.EventArgs e)
         {
             toolTip.SetToolTip(trbSoftkeysize, trbSoftkeysize.Value.ToString());
             // Each scroll step writes straight into the current profile, limited only by the

@@ -8,11 +8,11 @@ namespace GartaZa {
     public partial class frmMain {
         private void btnSync_Click(object sender, System.EventArgs e) {
             btnSync.Enabled = false;
-            sTimer = new System.Timers.Timer();
-            sTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnMessageSent);
-            sTimer.Interval = 3000;
-            sTimer.Enabled = true;
-            aTimer.Enabled = false;
+            syncTimer = new System.Timers.Timer();
+            syncTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnMessageSent);
+            syncTimer.Interval = 3000;
+            syncTimer.Enabled = true;
+            connectionTimer.Enabled = false;
             btnSync.BackColor = Color.FromArgb(255, 200, 200, 200);
             Thread thread = new Thread(() => {
                 Thread.CurrentThread.IsBackground = true;
@@ -529,7 +529,7 @@ namespace GartaZa {
                     de[1] = Configuration.Instance.cmd_finish;
                     de[2] = (byte)de.Length;
                     usbHandler.Write(de);
-                    aTimer.Enabled = true;
+                    connectionTimer.Enabled = true;
                 }
             });
             thread.Start();
@@ -606,23 +606,23 @@ namespace GartaZa {
                 cboTexts.ValueMember = "Name";
                 cboTexts.SelectedIndex = index;
                 //get Code and modifier from the characters
-                List<byte> texts = new List<byte>();
+                List<byte> textKeys = new List<byte>();
                 foreach (var c in ed.getTextInput()) {
-                    foreach (Key k in Configuration.Instance.text1) {
+                    foreach (Key k in Configuration.Instance.keys) {
                         if (c.Equals(k.Char)) {
-                            texts.Add(k.Modifier);
-                            texts.Add(k.Code);
+                            textKeys.Add(k.Modifier);
+                            textKeys.Add(k.Code);
                         }
                     }
                 }
                 if (index == 0) {
-                    currentPD.Text1Keys = texts;
+                    currentPD.Text1Keys = textKeys;
                 }
                 if (index == 1) {
-                    currentPD.Text2Keys = texts;
+                    currentPD.Text2Keys = textKeys;
                 }
                 if (index == 2) {
-                    currentPD.Text3Keys = texts;
+                    currentPD.Text3Keys = textKeys;
                 }
                 indicateSelectedSetting(pnlText);
             }
@@ -650,9 +650,9 @@ namespace GartaZa {
             return response;
         }
 
-        private byte get(string input) {
+        private byte getCodeForString(string input) {
             if (input.Length > 0 && input.Length < 2) {
-                foreach (Key k in Configuration.Instance.text1) {
+                foreach (Key k in Configuration.Instance.keys) {
                     try {
                         if (input[0].Equals(k.Char)) {
                             return k.Code;
@@ -699,20 +699,20 @@ namespace GartaZa {
             }
         }
 
-        private void button1_Click(object sender, System.EventArgs e) {
+        private void readDeviceId_Click(object sender, System.EventArgs e) {
             Thread thread = new Thread(() => {
                 Thread.CurrentThread.IsBackground = true;
-                byte[] camount = new byte[8];
-                camount[0] = Configuration.Instance.report_id;
-                camount[1] = Configuration.Instance.cmd_read_deviceid;
-                camount[2] = (byte)camount.Length;
-                camount[3] = 0;
-                camount[4] = 0;
-                camount[5] = 0;
-                camount[6] = 0;
-                camount[7] = 0;
-                usbHandler.Write(camount);
-                aTimer.Enabled = true;
+                byte[] data = new byte[8];
+                data[0] = Configuration.Instance.report_id;
+                data[1] = Configuration.Instance.cmd_read_deviceid;
+                data[2] = (byte)data.Length;
+                data[3] = 0;
+                data[4] = 0;
+                data[5] = 0;
+                data[6] = 0;
+                data[7] = 0;
+                usbHandler.Write(data);
+                connectionTimer.Enabled = true;
             });
             thread.Start();
         }
@@ -804,7 +804,7 @@ namespace GartaZa {
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e) {
+        private void enterDfu_Click(object sender, EventArgs e) {
             Thread thread = new Thread(() => {
                 Thread.CurrentThread.IsBackground = true;
                 byte[] data = new byte[8];

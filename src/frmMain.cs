@@ -351,8 +351,8 @@ namespace GartaZa
 			else
 			{
 				var senderButton = (Button) sender;
-				var splittedName = senderButton.Name;
-				if (splittedName.Substring(3).Equals("LeftMouseButton"))
+				var buttonName = senderButton.Name;
+				if (buttonName.Substring(3).Equals("LeftMouseButton"))
 				{
 					// Opening the editor is refused when this button holds the left-click action
 					// and checkForLeftClicks reports fewer than 2, so at least one left click
@@ -364,11 +364,11 @@ namespace GartaZa
 					}
 					else
 					{
-						indicateSelected(splittedName.Substring(3));
-						openSettingsPanel(splittedName.Substring(3));
+						indicateSelected(buttonName.Substring(3));
+						openSettingsPanel(buttonName.Substring(3));
 					}
 				}
-				else if (splittedName.Substring(3).Equals("RightMouseButton"))
+				else if (buttonName.Substring(3).Equals("RightMouseButton"))
 				{
 					if (checkForLeftClicks() < 2 && lblRightMouseButton.Text.Equals(Strings.leftMouseButton))
 					{
@@ -376,11 +376,11 @@ namespace GartaZa
 					}
 					else
 					{
-						indicateSelected(splittedName.Substring(3));
-						openSettingsPanel(splittedName.Substring(3));
+						indicateSelected(buttonName.Substring(3));
+						openSettingsPanel(buttonName.Substring(3));
 					}
 				}
-				else if (splittedName.Substring(3).Equals("ScrollUpButton"))
+				else if (buttonName.Substring(3).Equals("ScrollUpButton"))
 				{
 					if (checkForLeftClicks() < 2 && lblScrollUpButton.Text.Equals(Strings.leftMouseButton))
 					{
@@ -388,11 +388,11 @@ namespace GartaZa
 					}
 					else
 					{
-						indicateSelected(splittedName.Substring(3));
-						openSettingsPanel(splittedName.Substring(3));
+						indicateSelected(buttonName.Substring(3));
+						openSettingsPanel(buttonName.Substring(3));
 					}
 				}
-				else if (splittedName.Substring(3).Equals("ScrollDownButton"))
+				else if (buttonName.Substring(3).Equals("ScrollDownButton"))
 				{
 					if (checkForLeftClicks() < 2 && lblScrollDownButton.Text.Equals(Strings.leftMouseButton))
 					{
@@ -400,14 +400,14 @@ namespace GartaZa
 					}
 					else
 					{
-						indicateSelected(splittedName.Substring(3));
-						openSettingsPanel(splittedName.Substring(3));
+						indicateSelected(buttonName.Substring(3));
+						openSettingsPanel(buttonName.Substring(3));
 					}
 				}
 				else
 				{
-					indicateSelected(splittedName.Substring(3));
-					openSettingsPanel(splittedName.Substring(3));
+					indicateSelected(buttonName.Substring(3));
+					openSettingsPanel(buttonName.Substring(3));
 				}
 			}
 		}
@@ -425,25 +425,25 @@ namespace GartaZa
 			}
 			else
 			{
-				var senderButton = (Label) sender;
-				var splittedName = senderButton.Name;
-				var buttonName = senderButton.Text;
-				if (splittedName.Equals("lblLeftMouseButton") || splittedName.Equals("lblRightMouseButton") || splittedName.Equals("lblScrollUpButton") || splittedName.Equals("lblScrollDownButton"))
+				var senderLabel = (Label) sender;
+				var labelName = senderLabel.Name;
+				var actionText = senderLabel.Text;
+				if (labelName.Equals("lblLeftMouseButton") || labelName.Equals("lblRightMouseButton") || labelName.Equals("lblScrollUpButton") || labelName.Equals("lblScrollDownButton"))
 				{
-					if (checkForLeftClicks() < 2 && buttonName.Equals(Strings.leftMouseButton))
+					if (checkForLeftClicks() < 2 && actionText.Equals(Strings.leftMouseButton))
 					{
 						MessageBox.Show(Strings.removeAllLeftclicks, Strings.removeAllLeftclicks, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 					}
 					else
 					{
-						indicateSelected(splittedName.Substring(3));
-						openSettingsPanel(splittedName.Substring(3));
+						indicateSelected(labelName.Substring(3));
+						openSettingsPanel(labelName.Substring(3));
 					}
 				}
 				else
 				{
-					indicateSelected(splittedName.Substring(3));
-					openSettingsPanel(splittedName.Substring(3));
+					indicateSelected(labelName.Substring(3));
+					openSettingsPanel(labelName.Substring(3));
 				}
 			}
 		}
@@ -790,7 +790,7 @@ namespace GartaZa
 							// clockwise order, matching Softkey1 to Softkey4.
 							case "btnLeftMouseButton":
 								currentPD.KeyCombination1 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey1 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey1 = getCodeForString(keyboard._selectedKey.ToLower());
 								// The modifier is computed from the whole SelectedKeys string and
 								// cast to byte, so values above 255 wrap.
 								currentPD.KeyCombinationModifier1 = (byte) getModifierForString(keyboard.SelectedKeys);
@@ -798,43 +798,43 @@ namespace GartaZa
 								break;
 							case "btnRightMouseButton":
 								currentPD.KeyCombination2 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey2 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey2 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier2 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC2);
 								break;
 							case "btnScrollUpButton":
 								currentPD.KeyCombination3 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey3 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey3 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier3 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC3);
 								break;
 							case "btnScrollDownButton":
 								currentPD.KeyCombination4 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey4 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey4 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier4 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC4);
 								break;
 							case "btnTopLeftSoftKey":
 								currentPD.KeyCombination5 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey5 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey5 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier5 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC5);
 								break;
 							case "btnTopRightSoftKey":
 								currentPD.KeyCombination6 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey6 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey6 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier6 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC6);
 								break;
 							case "btnBottomRightSoftKey":
 								currentPD.KeyCombination7 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey7 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey7 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier7 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC7);
 								break;
 							case "btnBottomLeftSoftKey":
 								currentPD.KeyCombination8 = keyboard.SelectedKeys;
-								currentPD.KeyCombinationKey8 = get(keyboard._selectedKey.ToLower());
+								currentPD.KeyCombinationKey8 = getCodeForString(keyboard._selectedKey.ToLower());
 								currentPD.KeyCombinationModifier8 = (byte) getModifierForString(keyboard.SelectedKeys);
 								setSettingForKey(_panelSelected, keyboard.SelectedKeys, Configuration.HID_WIN_CMD_KEYC8);
 								break;

@@ -69,7 +69,7 @@ namespace GartaZa.Tests
 
         public void Dispose()
         {
-            foreach (string timer in new[] { "aTimer", "sTimer", "restoreDefaultTimer" })
+            foreach (string timer in new[] { "connectionTimer", "syncTimer", "restoreDefaultTimer" })
             {
                 System.Timers.Timer t = Get<System.Timers.Timer>(timer);
                 if (t != null)
