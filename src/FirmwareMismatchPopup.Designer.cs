@@ -17,7 +17,7 @@ namespace GartaZa
         {
             this.btn_updateFirmware = new System.Windows.Forms.Button();
             this.btn_cancel = new System.Windows.Forms.Button();
-            this.infoTextlbl = new System.Windows.Forms.Label();
+            this.lblInfoText = new System.Windows.Forms.Label();
             this.Progress = new System.Windows.Forms.ProgressBar();
             this.SuspendLayout();
             // 
@@ -39,15 +39,15 @@ namespace GartaZa
             this.btn_cancel.TabIndex = 1;
             this.btn_cancel.Text = "Avbryt";
             this.btn_cancel.UseVisualStyleBackColor = true;
-            this.btn_cancel.Click += new System.EventHandler(this.button2_Click);
+            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
             // 
-            // infoTextlbl
+            // lblInfoText
             // 
-            this.infoTextlbl.Location = new System.Drawing.Point(12, 9);
-            this.infoTextlbl.Name = "infoTextlbl";
-            this.infoTextlbl.Size = new System.Drawing.Size(229, 90);
-            this.infoTextlbl.TabIndex = 2;
-            this.infoTextlbl.Text = "Din enhet innehåller en gammal firmware och behöver uppdateras. Om du inte uppdaterar kan du inte överföra nya inställningar till enheten. Vill du göra det nu?";
+            this.lblInfoText.Location = new System.Drawing.Point(12, 9);
+            this.lblInfoText.Name = "lblInfoText";
+            this.lblInfoText.Size = new System.Drawing.Size(229, 90);
+            this.lblInfoText.TabIndex = 2;
+            this.lblInfoText.Text = "Din enhet innehåller en gammal firmware och behöver uppdateras. Om du inte uppdaterar kan du inte överföra nya inställningar till enheten. Vill du göra det nu?";
             // 
             // Progress
             // 
@@ -62,7 +62,7 @@ namespace GartaZa
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(348, 150);
             this.Controls.Add(this.Progress);
-            this.Controls.Add(this.infoTextlbl);
+            this.Controls.Add(this.lblInfoText);
             this.Controls.Add(this.btn_cancel);
             this.Controls.Add(this.btn_updateFirmware);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -72,7 +72,7 @@ namespace GartaZa
 
         }
 
-        private System.Windows.Forms.Label infoTextlbl;
+        private System.Windows.Forms.Label lblInfoText;
         private System.Windows.Forms.ProgressBar Progress;
         private System.Windows.Forms.Button btn_cancel;
         private System.Windows.Forms.Button btn_updateFirmware;

@@ -8,7 +8,7 @@ namespace GartaZa
     public partial class FirmwareMismatchPopup : Form
     {
         private IFirmwareUpdate firmwareUpdate = new FirmwareUpdate();
-        private UsbHandler USBHandler;
+        private UsbHandler usbHandler;
         public bool lockSync = false;
         /// <summary>
         /// These are only defaults. ParseDFU_File overwrites all three before the update starts.
@@ -17,7 +17,7 @@ namespace GartaZa
         private ushort PID = 0xDF11;
         private ushort Version = 0x200;
 
-        private System.Timers.Timer aTimer;
+        private System.Timers.Timer updateTimer;
         private string path;
 
         public FirmwareMismatchPopup()
@@ -28,7 +28,7 @@ namespace GartaZa
             btn_updateFirmware.Text = Strings.updateFirmware;
             btn_cancel.Text = Strings.cancel;
             
-            infoTextlbl.Text = Strings.firmwareUpdateNeeded;
+            lblInfoText.Text = Strings.firmwareUpdateNeeded;
 
             firmwareUpdate.OnFirmwareUpdateProgress += FirmwareUpdateProgressHandler;
 
@@ -48,12 +48,12 @@ namespace GartaZa
             {
                 FirmwareUpdateProgressHandler(this, new FirmwareUpdateProgressEventArgs(0, ex.Message, true));
             }
-            aTimer.Enabled = false;
+            updateTimer.Enabled = false;
         }
         private void btn_updateFirmware_Click(object sender, EventArgs e)
         {
-            USBHandler = new UsbHandler();
-            USBHandler.OpenDevice();
+            usbHandler = new UsbHandler();
+            usbHandler.OpenDevice();
             // Both buttons stay disabled until the update reports failure or throws. This stops a
             // second update or a cancel while flashing.
             btn_cancel.Enabled = false;
@@ -65,7 +65,7 @@ namespace GartaZa
                 // An 8-byte report: report id, command, then zero padding.
                 byte[] command = {Configuration.Instance.report_id, Configuration.Instance.cmd_config_enter_dfu, 0x00,
                     0, 0, 0, 0, 0};
-                USBHandler.Write(command);
+                usbHandler.Write(command);
             }).Start();
             
             path = AppDomain.CurrentDomain.BaseDirectory + "/firmware/";
@@ -77,14 +77,14 @@ namespace GartaZa
             // The update is started after a delay, giving the device time to
             // reset and go into a firmware update state
 
-            aTimer = new System.Timers.Timer();
+            updateTimer = new System.Timers.Timer();
             // Wait 7000 ms so the pad can reset into update mode before the file is flashed.
-            aTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
-            aTimer.AutoReset = false;
+            updateTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            updateTimer.AutoReset = false;
 
             // Set the Interval to 7 seconds.
-            aTimer.Interval = 7000;
-            aTimer.Enabled = true;
+            updateTimer.Interval = 7000;
+            updateTimer.Enabled = true;
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace GartaZa
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_cancel_Click(object sender, EventArgs e)
         {
             // Lock Sync disables the autoupdate function trigger in the MainForm OnEnter() method.
             lockSync = true;

@@ -463,10 +463,9 @@ namespace GartaZa
 
             // everything depends on those two :)
             int xOffset = 15;
-            // Both values are used as the code uses them. xOffset (15) is the outer margin and the
-            // top of row 0, and yOffset (22) is the horizontal gap between key groups, not a
-            // vertical offset.
-            int yOffset = 22;
+            // xOffset (15) is the outer margin and the top of row 0, and groupGap (22) is the
+            // horizontal gap between key groups.
+            int groupGap = 22;
 
             // set image size
             int baseWidth = 40;
@@ -474,9 +473,9 @@ namespace GartaZa
             // AltGr. 67 is CapsLock, and Backspace uses 66. 93 is right Shift, 79 is Num0 (two
             // keys less 1) and 321 is Space. baseHeightBig (80) is used for numpad Plus and Enter.
             int baseWidthBig = 53;
-            int baseWidthBigBell = 67; 
-            int baseWidthBigHeart = 93; 
-            int baseWidthBigPlus = 79; 
+            int baseWidthCapsLock = 67; 
+            int baseWidthShiftRight = 93; 
+            int baseWidthNum0 = 79; 
             int baseWidthHuge = 321;
             int baseHeight = 40;
             int baseHeightBig = 80;
@@ -500,10 +499,10 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            // Function keys come in blocks of four, with one more yOffset before each block. F1 =
+            // Function keys come in blocks of four, with one more groupGap before each block. F1 =
             // 15 + 22 + 40 = 77, F5 = 15 + 44 + 200 = 259, F9 = 15 + 66 + 360 = 441, and Print
             // Screen = 15 + 88 + 520 = 623.
-            lbl.Left = xOffset + yOffset + baseWidth;
+            lbl.Left = xOffset + groupGap + baseWidth;
             lbl.Name = "lblF1";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -515,7 +514,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset + baseWidth * 2;
+            lbl.Left = xOffset + groupGap + baseWidth * 2;
             lbl.Name = "lblF2";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -527,7 +526,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset + baseWidth * 3;
+            lbl.Left = xOffset + groupGap + baseWidth * 3;
             lbl.Name = "lblF3";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -539,7 +538,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset + baseWidth * 4;
+            lbl.Left = xOffset + groupGap + baseWidth * 4;
             lbl.Name = "lblF4";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -551,7 +550,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*2 + baseWidth * 5;
+            lbl.Left = xOffset + groupGap*2 + baseWidth * 5;
             lbl.Name = "lblF5";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -563,7 +562,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset * 2 + baseWidth * 6;
+            lbl.Left = xOffset + groupGap * 2 + baseWidth * 6;
             lbl.Name = "lblF6";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -575,7 +574,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset * 2 + baseWidth * 7;
+            lbl.Left = xOffset + groupGap * 2 + baseWidth * 7;
             lbl.Name = "lblF7";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -587,7 +586,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset+yOffset*2 + baseWidth * 8;
+            lbl.Left = xOffset+groupGap*2 + baseWidth * 8;
             lbl.Name = "lblF8";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -599,7 +598,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset+yOffset*3 + baseWidth * 9;
+            lbl.Left = xOffset+groupGap*3 + baseWidth * 9;
             lbl.Name = "lblF9";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -611,7 +610,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*3 + baseWidth * 10;
+            lbl.Left = xOffset + groupGap*3 + baseWidth * 10;
             lbl.Name = "lblF10";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -623,7 +622,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*3 + baseWidth * 11;
+            lbl.Left = xOffset + groupGap*3 + baseWidth * 11;
             lbl.Name = "lblF11";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -635,7 +634,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*3 + baseWidth * 12;
+            lbl.Left = xOffset + groupGap*3 + baseWidth * 12;
             lbl.Name = "lblF12";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -647,7 +646,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*4 + baseWidth * 13;
+            lbl.Left = xOffset + groupGap*4 + baseWidth * 13;
             lbl.Font = smallFont;
             lbl.Name = "lblPrintScreen";
             lbl.AutoSize = false;
@@ -660,7 +659,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*4 + baseWidth * 14;
+            lbl.Left = xOffset + groupGap*4 + baseWidth * 14;
             lbl.Font = smallFont;
             lbl.Name = "lblScrollLock";
             lbl.AutoSize = false;
@@ -674,7 +673,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset;
-            lbl.Left = xOffset + yOffset*4 + baseWidth * 15;
+            lbl.Left = xOffset + groupGap*4 + baseWidth * 15;
             lbl.Font = smallFont;
             lbl.Name = "lblPauseBreak";
             lbl.AutoSize = false;
@@ -850,7 +849,7 @@ namespace GartaZa
             lbl.Left = xOffset + baseWidth*13;
             // Backspace is 66 wide, 1 less than CapsLock, and spans 535 to 601. 601 is also the
             // right edge of both Enter halves, right Shift and right Ctrl.
-            lbl.Width = baseWidthBigBell -1;
+            lbl.Width = baseWidthCapsLock -1;
             lbl.Font = smallFont;
             lbl.Name = "lblBackSpace";
             lbl.AutoSize = false;
@@ -863,9 +862,9 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            // The Insert column starts at 15 + 22 + 66 + 520 = 623, one yOffset past Backspace's
+            // The Insert column starts at 15 + 22 + 66 + 520 = 623, one groupGap past Backspace's
             // right edge. Delete and the left arrow reach the same 623 with 15 + 22 + 106 + 480.
-            lbl.Left = xOffset+yOffset + baseWidthBigBell - 1 + baseWidth*13;
+            lbl.Left = xOffset+groupGap + baseWidthCapsLock - 1 + baseWidth*13;
             lbl.Font = smallFont;
             lbl.Name = "lblInsert";
             lbl.AutoSize = false;
@@ -878,7 +877,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            lbl.Left = xOffset+yOffset + baseWidthBigBell-1 + baseWidth*14;
+            lbl.Left = xOffset+groupGap + baseWidthCapsLock-1 + baseWidth*14;
             lbl.Font = smallFont;
             lbl.Name = "lblHome";
             lbl.AutoSize = false;
@@ -891,7 +890,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            lbl.Left = xOffset+yOffset + baseWidthBigBell-1 + baseWidth*15;
+            lbl.Left = xOffset+groupGap + baseWidthCapsLock-1 + baseWidth*15;
             lbl.Font = smallFont;
             lbl.Name = "lblPageUp";
             lbl.AutoSize = false;
@@ -905,9 +904,9 @@ namespace GartaZa
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
             // The numpad starts at 15 + 44 + 66 + 640 = 765. Row 2 reaches the same 765 with 15 +
-            // 44 + 106 + 600, so changing baseWidthBigBell or baseWidthBig alone shifts the numpad
+            // 44 + 106 + 600, so changing baseWidthCapsLock or baseWidthBig alone shifts the numpad
             // rows against each other.
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell-1 + baseWidth*16;
+            lbl.Left = xOffset + groupGap*2 + baseWidthCapsLock-1 + baseWidth*16;
             lbl.Font = smallFont;
             lbl.Name = "lblNumLock";
             lbl.AutoSize = false;
@@ -920,7 +919,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell-1 + baseWidth*17;
+            lbl.Left = xOffset + groupGap*2 + baseWidthCapsLock-1 + baseWidth*17;
             lbl.Name = "lblNumDiv";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -932,7 +931,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell-1 + baseWidth*18;
+            lbl.Left = xOffset + groupGap*2 + baseWidthCapsLock-1 + baseWidth*18;
             lbl.Name = "lblNumMult";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -944,7 +943,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBigBell-1 + baseWidth*19;
+            lbl.Left = xOffset + groupGap*2 + baseWidthCapsLock-1 + baseWidth*19;
             lbl.Name = "lblNumMinus";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1132,7 +1131,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset + baseWidthBig*2 + baseWidth*12;
+            lbl.Left = xOffset + groupGap + baseWidthBig*2 + baseWidth*12;
             lbl.Font = smallFont;
             lbl.Name = "lblDelete";
             lbl.AutoSize = false;
@@ -1145,7 +1144,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset+yOffset + baseWidthBig*2 + baseWidth*13;
+            lbl.Left = xOffset+groupGap + baseWidthBig*2 + baseWidth*13;
             lbl.Font = smallFont;
             lbl.Name = "lblEnd";
             lbl.AutoSize = false;
@@ -1158,7 +1157,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset + baseWidthBig * 2 + baseWidth * 14;
+            lbl.Left = xOffset + groupGap + baseWidthBig * 2 + baseWidth * 14;
             lbl.Font = smallFont;
             lbl.Name = "lblPageDown";
             lbl.AutoSize = false;
@@ -1171,7 +1170,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*15;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*15;
             lbl.Name = "lblNum7";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1183,7 +1182,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*16;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*16;
             lbl.Name = "lblNum8";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1195,7 +1194,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*17;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*17;
             lbl.Name = "lblNum9";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1207,7 +1206,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*2;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*18;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*18;
             // Numpad Plus is 80 high and covers rows 2 and 3, so row 3 places no key in this
             // column. Numpad Enter does the same for rows 4 and 5.
             lbl.Height = baseHeightBig;
@@ -1224,7 +1223,7 @@ namespace GartaZa
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
             lbl.Left = xOffset;
-            lbl.Width = baseWidthBigBell;
+            lbl.Width = baseWidthCapsLock;
             lbl.Font = smallFont;
             lbl.Name = "lblCapsLock";
             lbl.AutoSize = false;
@@ -1237,7 +1236,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell;
+            lbl.Left = xOffset + baseWidthCapsLock;
             lbl.Name = "lblA";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1249,7 +1248,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth;
             lbl.Name = "lblS";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1261,7 +1260,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*2;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*2;
             lbl.Name = "lblD";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1273,7 +1272,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*3;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*3;
             lbl.Name = "lblF";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1285,7 +1284,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*4;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*4;
             lbl.Name = "lblG";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1297,7 +1296,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*5;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*5;
             lbl.Name = "lblH";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1309,7 +1308,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*6;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*6;
             lbl.Name = "lblJ";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1321,7 +1320,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*7;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*7;
             lbl.Name = "lblK";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1333,7 +1332,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*8;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*8;
             lbl.Name = "lblL";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1345,7 +1344,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*9;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*9;
             lbl.Name = "lblOmlO";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1357,7 +1356,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*10;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*10;
             lbl.Name = "lblOmlA";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1369,7 +1368,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*11;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*11;
             lbl.Name = "lblStar";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1381,7 +1380,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + baseWidthBigBell + baseWidth*12;
+            lbl.Left = xOffset + baseWidthCapsLock + baseWidth*12;
             lbl.Height = baseHeight;
             lbl.Width = baseWidth - 1;
             lbl.Name = "lblEnterBottom";
@@ -1396,7 +1395,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*15;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*15;
             lbl.Name = "lblNum4";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1408,7 +1407,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*16;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*16;
             lbl.Name = "lblNum5";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1420,7 +1419,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*3;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*17;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*17;
             lbl.Name = "lblNum6";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1584,7 +1583,7 @@ namespace GartaZa
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
             lbl.Left = xOffset + baseWidthBig + baseWidth*11;
-            lbl.Width = baseWidthBigHeart;
+            lbl.Width = baseWidthShiftRight;
             lbl.Name = "lblShiftRight";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_93_40;
@@ -1599,7 +1598,7 @@ namespace GartaZa
             lbl.Top = xOffset*2 + baseHeight*4;
             // ArrowUp sits at 15 + 22 + 106 + 520 = 663, the same x as End above it and Down below
             // it.
-            lbl.Left = xOffset+yOffset + baseWidthBig*2 + baseWidth*13;
+            lbl.Left = xOffset+groupGap + baseWidthBig*2 + baseWidth*13;
             lbl.Font = smallFont;
             lbl.Name = "lblArrowUp";
             lbl.AutoSize = false;
@@ -1612,7 +1611,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*15;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*15;
             lbl.Name = "lblNum1";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1624,7 +1623,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*16;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*16;
             lbl.Name = "lblNum2";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1636,7 +1635,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*17;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*17;
             lbl.Name = "lblNum3";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1648,7 +1647,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*4;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*18;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*18;
             lbl.Height = baseHeightBig;
             lbl.Name = "lblNumEnter";
             lbl.AutoSize = false;
@@ -1753,7 +1752,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
-            lbl.Left = xOffset+yOffset + baseWidthBig*2 + baseWidth*12;
+            lbl.Left = xOffset+groupGap + baseWidthBig*2 + baseWidth*12;
             lbl.Font = smallFont;
             lbl.Name = "lblArrowLeft";
             lbl.AutoSize = false;
@@ -1766,7 +1765,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
-            lbl.Left = xOffset+yOffset + baseWidthBig*2 + baseWidth*13;
+            lbl.Left = xOffset+groupGap + baseWidthBig*2 + baseWidth*13;
             lbl.Font = smallFont;
             lbl.Name = "lblArrowDown";
             lbl.AutoSize = false;
@@ -1779,7 +1778,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
-            lbl.Left = xOffset+yOffset + baseWidthBig*2 + baseWidth*14;
+            lbl.Left = xOffset+groupGap + baseWidthBig*2 + baseWidth*14;
             lbl.Font = smallFont;
             lbl.Name = "lblArrowRight";
             lbl.AutoSize = false;
@@ -1792,10 +1791,10 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*15;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*15;
             // Num0 is 79 wide, two key widths less 1, so starting at 765 it ends at 844, one pixel
             // before NumComma at 845.
-            lbl.Width = baseWidthBigPlus;
+            lbl.Width = baseWidthNum0;
             lbl.Name = "lblNum0";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_79_40;
@@ -1807,7 +1806,7 @@ namespace GartaZa
 
             lbl = new KeyLabel();
             lbl.Top = xOffset*2 + baseHeight*5;
-            lbl.Left = xOffset + yOffset*2 + baseWidthBig*2 + baseWidth*17;
+            lbl.Left = xOffset + groupGap*2 + baseWidthBig*2 + baseWidth*17;
             lbl.Name = "lblNumComma";
             lbl.AutoSize = false;
             lbl.BaseImage = Resources.button_40_40;
@@ -1821,7 +1820,7 @@ namespace GartaZa
             // which is 15 below row 5's bottom at 270. Width = 30 + 44 + 106 + 760 = 940, which is
             // 15 past 925, the right edge of the last numpad column (885 + 40).
             Height = xOffset * 3 + baseHeight * 6;
-            Width = xOffset * 2 + yOffset * 2 + baseWidthBig * 2 + baseWidth * 19;
+            Width = xOffset * 2 + groupGap * 2 + baseWidthBig * 2 + baseWidth * 19;
         } 
 
         /// <summary>
